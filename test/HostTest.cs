@@ -1,4 +1,4 @@
-// Runs the plug-in in the stand-in host and prints each box's text.
+// Prints each box's text.
 using System;
 using System.Reflection;
 using System.Windows.Forms;
@@ -7,6 +7,7 @@ using nasm_plugin_framework;
 class HostTest {
     static void Main() {
         Application.Idle += (s, e) => {
+            if (Application.OpenForms.Count == 0) return;
             var box = Application.OpenForms[0];
             Console.WriteLine(box.GetType().GetField("msgbox_text",
                 BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
